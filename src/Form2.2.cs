@@ -676,7 +676,7 @@ namespace Wizard1
 
                         // We need the profwiz.exe path to create the command line
                         IntPtr ptrProfwizExePath = System.IntPtr.Zero;
-                        if (!this.CheckForProfwizExe(Wizard.Handle, out ptrProfwizExePath))
+                        if (!CheckForProfwizExe(Wizard.Handle, out ptrProfwizExePath))
                         {
                             e.Cancel = true;
                             return;
@@ -812,7 +812,7 @@ namespace Wizard1
             }
 
             IntPtr ptrADsPath = System.IntPtr.Zero;
-            this.ShowBrowseForContainer2(Wizard.Handle, DomainName.Text, DomainAdmin.Text, DomainPassword.Text, out ptrADsPath);
+            ShowBrowseForContainer2(Wizard.Handle, DomainName.Text, DomainAdmin.Text, DomainPassword.Text, out ptrADsPath);
             // This frees the native buffer after copying it, so ptrADsPath must not be used again.
             ADsPath.Text = UnMarshalPtrString(ptrADsPath);
 
