@@ -119,7 +119,7 @@ namespace Wizard1
                             // Picking the Deployment Files root itself means no project folder was
                             // chosen. The user is sent to the new-project path instead.
                             String pwd = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                                        @"\ForensiT\" + sEditonPath + @"\Deployment Files";
+                                        @"\RendaTor\" + sEditonPath + @"\Deployment Files";
                             String dir = Path.GetDirectoryName(ConfigPath.Text);
 
                             if (String.Compare(pwd, dir, true) == 0)
@@ -193,7 +193,7 @@ namespace Wizard1
                             }
 
                             String proj_dir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                                         @"\ForensiT\" + sEditonPath + @"\Deployment Files\" + newProjectName.Text;
+                                         @"\RendaTor\" + sEditonPath + @"\Deployment Files\" + newProjectName.Text;
                             // The existing folder is not deleted here. Answering Yes only allows
                             // the project to proceed, and the config path below points into the
                             // existing folder.
@@ -220,7 +220,7 @@ namespace Wizard1
 
                             // Use the standard migration script when it is present
                             String sStandardMigrateScriptPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                                         @"\ForensiT\" + sEditonPath + @"\Deployment Files\Scripts\Migrate-All.ps1";
+                                         @"\RendaTor\" + sEditonPath + @"\Deployment Files\Scripts\Migrate-All.ps1";
 
                             // Used only when present. Without the file, the script box keeps
                             // whatever it held.
@@ -864,7 +864,7 @@ namespace Wizard1
             if (radioButtonNewConfigFile.Checked)
             {
                 String pwd = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                        @"\ForensiT\" + sEditonPath + @"\Deployment Files\";
+                        @"\RendaTor\" + sEditonPath + @"\Deployment Files\";
                 openFileDialog1.InitialDirectory = pwd;
             }
 
@@ -903,7 +903,7 @@ namespace Wizard1
             if (radioButtonNewConfigFile.Checked)
             {
                 String pwd = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                        @"\ForensiT\" + sEditonPath + @"\Deployment Files\";
+                        @"\RendaTor\" + sEditonPath + @"\Deployment Files\";
                 openFileDialog1.InitialDirectory = pwd;
             }
             openFileDialog1.FileName = "";
@@ -958,7 +958,7 @@ namespace Wizard1
             if (Script.Text == "")
             {
                 sPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                        @"\ForensiT\" + sEditonPath + @"\Deployment Files";
+                        @"\RendaTor\" + sEditonPath + @"\Deployment Files";
             }
             else
             {
