@@ -122,7 +122,7 @@ namespace Wizard1
                                         @"\RendaTor\" + sEditonPath + @"\Deployment Files";
                             String dir = Path.GetDirectoryName(ConfigPath.Text);
 
-                            if (String.Compare(pwd, dir, true) == 0)
+                            if (String.Compare(Path.GetFullPath(pwd), dir, true) == 0)
                             {
                                 MessageBox.Show("Start by giving your migration project a name.", sAppTitle,
                                                 MessageBoxButtons.OK,

@@ -41,11 +41,13 @@ namespace Wizard1.Tests
             }
         }
 
-        protected string Project(string name)
+        protected string Project(string name) => Made(Path.Combine(DeploymentFiles, name));
+
+        /// <summary>Marks a file or folder that the test makes, to be removed afterwards.</summary>
+        protected string Made(string path)
         {
-            string folder = Path.Combine(DeploymentFiles, name);
-            made.Add(folder);
-            return folder;
+            made.Add(path);
+            return path;
         }
 
         protected string ScratchFile(string name, string text)

@@ -89,10 +89,21 @@ namespace Wizard1.Tests
                 {
                     Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                 }
-                else if (form is AdminPwdPrompt && answer is string password)
+                else if (form is AdminPwdPrompt)
                 {
-                    form.Controls.Find("textBoxPassword", false)[0].Text = password;
-                    answer = DialogResult.OK;
+                    Messages.Add(form.Controls.Find("labelPrompt", false)[0].Text + " " + form.Controls.Find("textBoxUserName", false)[0].Text);
+                    if (answer is string password)
+                    {
+                        form.Controls.Find("textBoxPassword", false)[0].Text = password;
+                        answer = DialogResult.OK;
+                    }
+                }
+                else if (answer is string path)
+                {
+                    // Mono's file dialog: type the name into its File name box, then Open.
+                    form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    form.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    continue;
                 }
                 form.DialogResult = (DialogResult)answer;
             }
