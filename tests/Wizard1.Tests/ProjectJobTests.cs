@@ -1,8 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace Wizard1.Tests
@@ -206,6 +208,45 @@ namespace Wizard1.Tests
                 if (existed)
                     File.Move(deploymentConfig + ".saved", deploymentConfig);
             }
+        }
+
+        [Fact]
+        public void CreateSingleDeploymentFilePacksTheProjectWithBareNames()
+        {
+            string folder = Project("Branch B");
+            using (var wizard = new WizardDriver())
+            {
+                wizard.Check("AccountLookup");
+                wizard.Set("AccountLookupFile", ScratchFile("users.csv", "OLD\\a,NEW\\a"));
+                DomainToScriptPage(wizard, "Branch B", "Pa55word!");
+                wizard.Set("Script", ScratchFile("Move.ps1", "Write-Host move"));
+                wizard.Next();
+                wizard.Set("textBoxFollowOn", ScratchFile("after.cmd", "echo after"));
+                wizard.Answer(WriteAnswers);
+                wizard.Next();
+                wizard.Messages.Clear();
+
+                wizard.Get<Button>("buttonCreateExe").PerformClick();
+                Assert.Equal(new[] { "The Deployment file was successfully created." }, wizard.Messages);
+            }
+            string exe = Path.Combine(folder, "Migrate-BranchB.exe");
+            Assert.Equal(new[] { "Migrate-BranchB.ps1", "Profwiz.config", "Profwiz.exe", "after.cmd", "users.csv" },
+                         Tar("-tf", exe).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(f => f, StringComparer.Ordinal));
+            var packed = new XmlDocument();
+            packed.LoadXml(Tar("-xOf", exe, "Profwiz.config"));
+            Assert.Equal("users.csv", Value(packed, "UserLookupFile"));
+            Assert.Equal("after.cmd", Value(packed, "RunAs"));
+            Assert.False(File.Exists(Path.Combine(folder, "Profwiz.config.embed")));
+            Assert.False(Directory.Exists(Path.Combine(Path.GetTempPath(), "Migrate-BranchB")));
+        }
+
+        private static string Tar(params string[] args)
+        {
+            var tar = Process.Start(new ProcessStartInfo("tar", string.Join(" ", args.Select(a => "\"" + a + "\"")))
+                                    { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = tar.StandardOutput.ReadToEnd();
+            tar.WaitForExit();
+            return output;
         }
 
         /// <summary>Writes a new local-only project, replacing an existing one, and returns its licence.</summary>
