@@ -65,7 +65,7 @@ namespace ActiproSoftware.Wizard
         public bool CancelButtonVisible { get; set; } = true;
         public WizardButtonEnabledDefault BackButtonEnabled { get; set; }
         public WizardButtonEnabledDefault CancelButtonEnabled { get; set; }
-        public virtual bool IsInteriorPage { get; set; } = true;
+        public bool IsInteriorPage { get; set; } = true;
         public Wizard Wizard { get; internal set; }
 
         public event WizardPageCancelEventHandler BackButtonClick;
@@ -118,8 +118,6 @@ namespace ActiproSoftware.Wizard
             base.RemoveItem(index);
             owner.Controls.Remove(page);
             page.Wizard = null;
-            if (index < owner.SelectedIndex)
-                owner.SelectedIndex--;
         }
     }
 
