@@ -4,35 +4,21 @@ using Xunit;
 
 namespace Wizard1.Tests
 {
-    [Collection("Wizard")]
-    public class NavigationTests
+    public class NavigationTests : ProjectTest
     {
-        private const string DkKey = @"HKEY_CURRENT_USER\Software\RendaTor\DK";
-
         [Fact]
         public void StartShowsVersionKeepsAllPagesAndRestoresLastConfig()
         {
-            object saved = Registry.GetValue(DkKey, "LastConfig", null);
             Registry.SetValue(DkKey, "LastConfig", "/tmp/Earlier/Profwiz.config");
-            try
+            using (var wizard = new WizardDriver())
             {
-                using (var wizard = new WizardDriver())
-                {
-                    Assert.StartsWith("Version 1.0.0", wizard.Get<Label>("labelBuild").Text);
-                    Assert.Equal(13, wizard.Form.Wizard.Pages.Count);
+                Assert.StartsWith("Version 1.0.0", wizard.Get<Label>("labelBuild").Text);
+                Assert.Equal(13, wizard.Form.Wizard.Pages.Count);
 
-                    wizard.Next();
+                wizard.Next();
 
-                    Assert.Equal(1, wizard.Index);
-                    Assert.Equal("/tmp/Earlier/Profwiz.config", wizard.Get<TextBox>("ConfigPath").Text);
-                }
-            }
-            finally
-            {
-                if (saved == null)
-                    Registry.CurrentUser.OpenSubKey(@"Software\RendaTor\DK", true).DeleteValue("LastConfig");
-                else
-                    Registry.SetValue(DkKey, "LastConfig", saved);
+                Assert.Equal(1, wizard.Index);
+                Assert.Equal("/tmp/Earlier/Profwiz.config", wizard.Get<TextBox>("ConfigPath").Text);
             }
         }
 
@@ -74,9 +60,7 @@ namespace Wizard1.Tests
         {
             using (var wizard = new WizardDriver())
             {
-                wizard.Next();
-                wizard.Set("newProjectName", "Navigation Test");
-                wizard.Next();
+                wizard.NewProject("Navigation Test");
                 wizard.Check("JoinWorkgroup");
                 wizard.Next();
 

@@ -15,9 +15,7 @@ namespace Wizard1.Tests
                 using (var wizard = new WizardDriver())
                 {
                     int pages = wizard.Form.Wizard.Pages.Count;
-                    wizard.Next();
-                    wizard.Set("newProjectName", name);
-                    wizard.Next();
+                    wizard.NewProject(name);
                     wizard.Set("DomainName", "corp.example.com");
                     wizard.Next();
                     wizard.Set("DomainPassword", "Pa55word!");

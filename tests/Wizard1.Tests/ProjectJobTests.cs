@@ -36,9 +36,7 @@ namespace Wizard1.Tests
         /// <summary>A new domain project with a typed password, to the Script Options page.</summary>
         private static void DomainToScriptPage(WizardDriver wizard, string name, string password)
         {
-            wizard.Next();
-            wizard.Set("newProjectName", name);
-            wizard.Next();
+            wizard.NewProject(name);
             wizard.Set("DomainName", "corp.example.com");
             wizard.Next();
             wizard.Set("DomainPassword", password);

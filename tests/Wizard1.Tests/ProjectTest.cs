@@ -76,9 +76,7 @@ namespace Wizard1.Tests
         /// </summary>
         protected static void LocalOnlyToScriptPage(WizardDriver wizard, string name)
         {
-            wizard.Next();
-            wizard.Set("newProjectName", name);
-            wizard.Next();
+            wizard.NewProject(name);
             wizard.Check("JoinWorkgroup");
             wizard.Next();
             wizard.Set("ExistingDomain", "OLDCORP");

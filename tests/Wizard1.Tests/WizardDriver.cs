@@ -66,6 +66,14 @@ namespace Wizard1.Tests
             Application.DoEvents();
         }
 
+        /// <summary>From the welcome page, names a new project on the Config File page and goes on.</summary>
+        public void NewProject(string name)
+        {
+            Next();
+            Set("newProjectName", name);
+            Next();
+        }
+
         /// <summary>Goes Next until the wizard shows the page at index, failing if it stops.</summary>
         public void NextTo(int index)
         {

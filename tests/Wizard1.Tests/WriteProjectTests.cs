@@ -14,9 +14,7 @@ namespace Wizard1.Tests
             string folder = Project("Branch A");
             using (var wizard = new WizardDriver())
             {
-                wizard.Next();
-                wizard.Set("newProjectName", "Branch A");
-                wizard.Next();
+                wizard.NewProject("Branch A");
                 wizard.Set("DomainName", "corp.example.com");
                 wizard.Next();
                 Assert.Equal(@"CORP\Administrator", wizard.Get<TextBox>("DomainAdmin").Text);
@@ -69,9 +67,7 @@ namespace Wizard1.Tests
             string idFile = ScratchFile("AzureID.xml", "<ids/>");
             using (var wizard = new WizardDriver())
             {
-                wizard.Next();
-                wizard.Set("newProjectName", "Branch Z");
-                wizard.Next();
+                wizard.NewProject("Branch Z");
                 wizard.Check("checkBoxIsAzure");
                 wizard.Check("checkBoxPP", false);
                 wizard.Set("DomainName", "contoso.onmicrosoft.com");
@@ -144,9 +140,7 @@ namespace Wizard1.Tests
         {
             using (var wizard = new WizardDriver())
             {
-                wizard.Next();
-                wizard.Set("newProjectName", "Branch R");
-                wizard.Next();
+                wizard.NewProject("Branch R");
                 wizard.Set("DomainName", "corp.example.com");
                 wizard.Next();
                 wizard.Next();                               // account, no password
