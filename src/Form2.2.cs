@@ -414,8 +414,8 @@ namespace Wizard1
 
                 case 6: // Options page
                     {
-                        // These checks set Cancel but fall through. The Professional block below
-                        // can still write the configuration while this page stays open.
+                        // These checks set Cancel and fall through. The Professional block below
+                        // then does not write the configuration, so this page stays open.
                         if (checkBoxsIDHistory.Checked)
                         {
                             if ((textBoxOldDomainAdmin.Text != "") && (textBoxOldDoaminPwd.Text == ""))
@@ -440,7 +440,7 @@ namespace Wizard1
                             }
                         }
 
-                        if (bIsProfessionalEdition)
+                        if (bIsProfessionalEdition && !e.Cancel)
                         {
                             bool success = true;
 

@@ -180,9 +180,8 @@ namespace Wizard1
 		private void Form2_Load_1(object sender, EventArgs e)
 		{
 			// Themed drawing is applied only on OS version 5.1 or later with a .manifest beside
-			// the executable. A major version above 4 with minor 0 does not qualify, so this also
-			// skips any version whose minor number is 0.
-			if (System.Environment.OSVersion.Version.Major > 4 && System.Environment.OSVersion.Version.Minor > 0 && File.Exists(Application.ExecutablePath + ".manifest"))
+			// the executable.
+			if (System.Environment.OSVersion.Version >= new Version(5, 1) && File.Exists(Application.ExecutablePath + ".manifest"))
 			{
 				Wizard.ButtonFlatStyle = System.Windows.Forms.FlatStyle.System;
 

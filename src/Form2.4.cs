@@ -280,7 +280,7 @@ namespace Wizard1
                 { ret = ret + value.Substring(pos, value.Length - pos); }
             } while (next != -1);
 
-            return ret;
+            return ret.Replace("<", "&lt;").Replace(">", "&gt;");
         }
         
         private void BrowseConfigPath_Click(object sender, System.EventArgs e)
@@ -333,7 +333,7 @@ namespace Wizard1
       
             m_OutputConfigData.DomainAdmin = DomainAdmin.Text;
             if (-1 != m_OutputConfigData.DomainAdmin.IndexOf("."))
-            { m_OutputConfigData.DomainAdmin.ToUpper(); }
+            { m_OutputConfigData.DomainAdmin = m_OutputConfigData.DomainAdmin.ToUpper(); }
             
             if ((radioButtonEditConfigFile.Checked) && (m_ConfigData.DomainPwd != ""))
             {
@@ -815,7 +815,7 @@ namespace Wizard1
             }
 
             if ((m_OutputConfigData.LocalPwd == "") && (m_OutputConfigData.DomainPwd == "")
-                && (m_OutputConfigData.DefaultUserPwd == ""))
+                && (m_OutputConfigData.DefaultUserPwd == "") && (m_OutputConfigData.OldDomainPwd == ""))
             {
                 m_OutputConfigData.Key = "";
             }

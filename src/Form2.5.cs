@@ -152,6 +152,7 @@ namespace Wizard1
                     lastLeftGroup--;
                 }
             }
+            rng.Dispose();
             return new string(chars);
         }
 #endregion
@@ -461,6 +462,7 @@ namespace Wizard1
                 textBoxPP.Enabled = false;
                 PPLabel.Enabled = false;
                 buttonPPBrowse.Enabled = false;
+                JoinWorkgroup.Enabled = true;
             }
             
             AccountLookup.Checked = checkBoxIsAzure.Checked;

@@ -261,6 +261,10 @@ namespace ActiproSoftware.Wizard
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
+            // Pages keep their designed size until the window exists, so that a layout at the
+            // form's default size during InitializeComponent does not move anchored controls.
+            if (!IsHandleCreated)
+                return;
             int barTop = Height - ButtonBarHeight;
             foreach (WizardPage page in Pages)
             {

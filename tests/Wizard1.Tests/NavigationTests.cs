@@ -61,6 +61,9 @@ namespace Wizard1.Tests
             using (var wizard = new WizardDriver())
             {
                 wizard.NewProject("Navigation Test");
+                wizard.Check("checkBoxIsAzure");             // with its provisioning package, then off again
+                wizard.Check("checkBoxIsAzure", false);
+                Assert.True(wizard.Get<CheckBox>("JoinWorkgroup").Enabled);
                 wizard.Check("JoinWorkgroup");
                 wizard.Next();
 

@@ -23,10 +23,18 @@ namespace Wizard1.Tests
                     wizard.Check("ExistingDomainradioButtonNo");
                     wizard.Next();
                     string caption = wizard.Form.Wizard.SelectedPage.PageCaption;
+                    wizard.Answer(DialogResult.Yes);             // SID history warning
+                    wizard.Check("checkBoxsIDHistory");
+                    wizard.Set("textBoxOldDomainAdmin", "");
+                    wizard.Set("textBoxOldDoaminPwd", "0ldPass!");
+                    wizard.Messages.Clear();
+                    wizard.Next();                               // password, no account: nothing is written
+                    string refused = string.Join(" | ", wizard.Messages);
+                    wizard.Check("checkBoxsIDHistory", false);
                     wizard.Answer(DialogResult.No, DialogResult.Yes);
                     wizard.Next();
                     return new[] { pages.ToString(), wizard.Get<CheckBox>("UseScript").Checked.ToString(), caption,
-                                   wizard.Index.ToString(), wizard.Get<Label>("label5").Text };
+                                   wizard.Index.ToString(), wizard.Get<Label>("label5").Text, refused };
                 }
             }
         }
@@ -59,7 +67,8 @@ namespace Wizard1.Tests
                 AppDomain.Unload(domain);
             }
 
-            Assert.Equal(new[] { "8", "False", "User Account Options", "7", "Your config file has been created." }, result);
+            Assert.Equal(new[] { "8", "False", "User Account Options", "7", "Your config file has been created.",
+                                 "You must enter an account name." }, result);
             Assert.Equal("corp.example.com", Value(Config(project), "Domain"));
             Assert.True(File.Exists(Path.Combine(project, "Profwiz.exe")));
         }
