@@ -1016,7 +1016,7 @@ namespace Wizard1
             {
                 // Writes the config in the mode used for packaging. This produces the .embed file
                 // that the finally block removes, whether or not packaging succeeded.
-                WriteConfig(14);
+                WriteConfig(DeployIncludeScript | DeployIncludeUserLookup | DeployIncludeComputerLookup);
                 MakeExeFromScript(projectScriptPath);
             }
             catch (Exception x)

@@ -68,7 +68,7 @@ namespace Wizard1
             if (uEmbed != 0)
             {
                 file2 = m_sConfigFile + ".embed";
-                if ((uEmbed & 2) == 2)
+                if ((uEmbed & DeployIncludeScript) == DeployIncludeScript)
                 {
                     string exePath = "";
                     string eqsign = "";
@@ -93,15 +93,11 @@ namespace Wizard1
                         runAsData = eqsign + '"' + runAsData + '"';
                     }
                 }
-                if ((uEmbed & 4) == 4)
+                if ((uEmbed & DeployIncludeUserLookup) == DeployIncludeUserLookup)
                 {
                     userData = Path.GetFileName(m_OutputConfigData.UserLookupFile);
                 }
-                if ((uEmbed & 8) == 8)
-                {
-                    machineData = Path.GetFileName(m_OutputConfigData.MachineLookupFile);
-                }
-                if ((uEmbed & 8) == 8)
+                if ((uEmbed & DeployIncludeComputerLookup) == DeployIncludeComputerLookup)
                 {
                     machineData = Path.GetFileName(m_OutputConfigData.MachineLookupFile);
                 }
