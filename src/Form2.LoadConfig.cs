@@ -139,7 +139,7 @@ namespace Wizard1
 				{
 					// A nonzero exit code of the packer is read as a Win32 error number, so its
 					// system message text is shown to the user.
-					string s = new System.ComponentModel.Win32Exception(Convert.ToInt32(p.ExitCode)).Message;
+					string s = new System.ComponentModel.Win32Exception(p.ExitCode).Message;
 					MessageBox.Show("An error occured creating the deployment file.\r\n\r\n" + s + ".", sAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 

@@ -148,7 +148,6 @@ namespace Wizard1
 
                             try
                             {
-                                bool useScript = UseScript.Checked;
                                 this.LoadConfig();
                             }
                             catch(Exception ex)

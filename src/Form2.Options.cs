@@ -193,7 +193,7 @@ namespace Wizard1
             else
             {
                 IntPtr ptr = IntPtr.Zero;
-                if (!CheckForProfwizExe(((Control)Wizard).Handle, out ptr))
+                if (!CheckForProfwizExe(Wizard.Handle, out ptr))
                 {
                     bContinue = false;
                 }
