@@ -14,12 +14,12 @@ namespace Wizard1
 	{
 		private void MakeExeFromScript(string script)
 		{
-			string path = "";
-			string path1 = "";
+			string fileName = "";
+			string destPath = "";
 			string sScriptDir = Path.GetDirectoryName(script);
 			string sTempDir;
 			string sResFile;
-			string sExe;
+			string sSourceFile;
 
 			// The temp folder is named after the script without its extension, placed under the
 			// user's temp path; for "D:\Deploy\Profwiz.xml" it becomes "%TEMP%\Profwiz".
@@ -37,9 +37,9 @@ namespace Wizard1
 			// in that folder go into the package.
 			foreach (var file in Directory.GetFiles(sScriptDir))
 			{
-				path = Path.GetFileName(file);
-				path1 = Path.Combine(sTempDir, path);
-				File.Copy(file, path1, true);
+				fileName = Path.GetFileName(file);
+				destPath = Path.Combine(sTempDir, fileName);
+				File.Copy(file, destPath, true);
 			}
 
 			// get res file path
@@ -55,58 +55,58 @@ namespace Wizard1
 			// a bare name already sits beside the script and was copied above. String.Compare here
 			// is case-sensitive and ordinal only in the sense of culture rules, so the test is
 			// simply "does the value differ from its file name".
-			sExe = m_OutputConfigData.UserLookupFile;
-			if (sExe != "")
+			sSourceFile = m_OutputConfigData.UserLookupFile;
+			if (sSourceFile != "")
 			{
-				string sFileName = Path.GetFileName(sExe);
-				if (0 != String.Compare(sExe, sFileName))
+				string sFileName = Path.GetFileName(sSourceFile);
+				if (0 != String.Compare(sSourceFile, sFileName))
 				{
-					path1 = Path.Combine(sTempDir, sFileName);
-					File.Copy(sExe, path1, true);
+					destPath = Path.Combine(sTempDir, sFileName);
+					File.Copy(sSourceFile, destPath, true);
 				}
 			}
 
-			sExe = m_OutputConfigData.MachineLookupFile;
-			if (sExe != "")
+			sSourceFile = m_OutputConfigData.MachineLookupFile;
+			if (sSourceFile != "")
 			{
-				string sFileName = Path.GetFileName(sExe);
-				if (0 != String.Compare(sExe, sFileName))
+				string sFileName = Path.GetFileName(sSourceFile);
+				if (0 != String.Compare(sSourceFile, sFileName))
 				{
-					path1 = Path.Combine(sTempDir, sFileName);
-					File.Copy(sExe, path1, true);
+					destPath = Path.Combine(sTempDir, sFileName);
+					File.Copy(sSourceFile, destPath, true);
 				}
 			}
 
-			sExe = m_OutputConfigData.RunAs;
-			if (sExe != "")
+			sSourceFile = m_OutputConfigData.RunAs;
+			if (sSourceFile != "")
 			{
-				string sFileName = Path.GetFileName(sExe);
-				if (0 != String.Compare(sExe, sFileName))
+				string sFileName = Path.GetFileName(sSourceFile);
+				if (0 != String.Compare(sSourceFile, sFileName))
 				{
-					path1 = Path.Combine(sTempDir, sFileName);
-					File.Copy(sExe, path1, true);
+					destPath = Path.Combine(sTempDir, sFileName);
+					File.Copy(sSourceFile, destPath, true);
 				}
 			}
 
-			sExe = m_OutputConfigData.AzureObjectIDFile;
-			if (sExe != "")
+			sSourceFile = m_OutputConfigData.AzureObjectIDFile;
+			if (sSourceFile != "")
 			{
-				string sFileName = Path.GetFileName(sExe);
-				if (0 != String.Compare(sExe, sFileName))
+				string sFileName = Path.GetFileName(sSourceFile);
+				if (0 != String.Compare(sSourceFile, sFileName))
 				{
-					path1 = Path.Combine(sTempDir, sFileName);
-					File.Copy(sExe, path1, true);
+					destPath = Path.Combine(sTempDir, sFileName);
+					File.Copy(sSourceFile, destPath, true);
 				}
 			}
 
-			sExe = m_OutputConfigData.ProvisioningPackage;
-			if (sExe != "")
+			sSourceFile = m_OutputConfigData.ProvisioningPackage;
+			if (sSourceFile != "")
 			{
-				string sFileName = Path.GetFileName(sExe);
-				if (0 != String.Compare(sExe, sFileName))
+				string sFileName = Path.GetFileName(sSourceFile);
+				if (0 != String.Compare(sSourceFile, sFileName))
 				{
-					path1 = Path.Combine(sTempDir, sFileName);
-					File.Copy(sExe, path1, true);
+					destPath = Path.Combine(sTempDir, sFileName);
+					File.Copy(sSourceFile, destPath, true);
 				}
 			}
 
@@ -114,10 +114,10 @@ namespace Wizard1
 			// Profwiz.config so the packed file carries that variant. File.Move throws if the
 			// .embed file is absent, and that happens outside the try below, so the temp folder is
 			// then left behind.
-			path1 = Path.Combine(sTempDir, "Profwiz.config");
-			File.Delete(path1);
-			sExe = Path.Combine(sTempDir, "Profwiz.config.embed");
-			File.Move(sExe, path1);
+			destPath = Path.Combine(sTempDir, "Profwiz.config");
+			File.Delete(destPath);
+			sSourceFile = Path.Combine(sTempDir, "Profwiz.config.embed");
+			File.Move(sSourceFile, destPath);
 
 			try
 			{
@@ -144,8 +144,8 @@ namespace Wizard1
 				}
 
 				// copy the res file to the same directory as the script file
-				path1 = Path.Combine(sScriptDir, Path.GetFileName(sResFile));
-				File.Copy(sResFile, path1, true);
+				destPath = Path.Combine(sScriptDir, Path.GetFileName(sResFile));
+				File.Copy(sResFile, destPath, true);
 			}
 			catch (System.Exception eX)
 			{

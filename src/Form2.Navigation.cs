@@ -368,13 +368,13 @@ namespace Wizard1
                         {
                             if (ExistingDomain.Text == "")
                             {
-                                String quiereMessage = "";
+                                String missingDomainMessage = "";
                                 if (bLocalOnly)
-                                    quiereMessage = "As you are migrating to local user accounts you must enter an existing domain name.";
+                                    missingDomainMessage = "As you are migrating to local user accounts you must enter an existing domain name.";
                                 else
-                                    quiereMessage = "If you are migrating from an existing domain, you must enter the existing domain name.";
+                                    missingDomainMessage = "If you are migrating from an existing domain, you must enter the existing domain name.";
                                 
-                                MessageBox.Show(quiereMessage,
+                                MessageBox.Show(missingDomainMessage,
                                                 sAppTitle,
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Warning);

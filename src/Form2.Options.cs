@@ -157,7 +157,7 @@ namespace Wizard1
         }
 #endregion
 
-#region Windows Form Designer generated code
+#region Configuration and option handlers
 
         /// <summary>
         /// Confirms with the user, writes the config and, if selected, the script, then updates the

@@ -15,13 +15,13 @@ namespace Wizard1
             string projectPath;
             string projectName;
 
-            string file2 = "";
+            string configFile = "";
 
             deploymentPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\RendaTor\\" + sEditonPath + "\\Deployment Files";
 
             if (radioButtonNewConfigFile.Checked)
             {
-                file2 = m_sConfigFile;
+                configFile = m_sConfigFile;
                 projectPath = deploymentPath + "\\" + newProjectName.Text;
 
                 if (!Directory.Exists(projectPath))
@@ -34,9 +34,9 @@ namespace Wizard1
             }
             else
             {
-                file2 = ConfigPath.Text;
+                configFile = ConfigPath.Text;
 
-                projectName = System.IO.Directory.GetParent(file2).Name;
+                projectName = System.IO.Directory.GetParent(configFile).Name;
                 projectPath = deploymentPath + "\\" + projectName;
 
                 string projectNameReset = projectName.Replace(" ", string.Empty);
@@ -67,7 +67,7 @@ namespace Wizard1
 
             if (uEmbed != 0)
             {
-                file2 = m_sConfigFile + ".embed";
+                configFile = m_sConfigFile + ".embed";
                 if ((uEmbed & DeployIncludeScript) == DeployIncludeScript)
                 {
                     string exePath = "";
@@ -113,7 +113,7 @@ namespace Wizard1
             }
 
             StreamWriter SW;
-            SW = new StreamWriter(file2);
+            SW = new StreamWriter(configFile);
 
             string buffer;
             buffer = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>\r\n" +
