@@ -82,7 +82,7 @@ namespace Wizard1
             this.Log = new System.Windows.Forms.CheckBox();
             this.wizardCompletePage = new ActiproSoftware.Wizard.WizardWelcomePage();
             this.linkOpenCommandPrompt = new System.Windows.Forms.LinkLabel();
-            this.lableOpenScript = new System.Windows.Forms.Label();
+            this.labelOpenScript = new System.Windows.Forms.Label();
             this.labelCopyright = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
             this.buttonCreateExe = new System.Windows.Forms.Button();
@@ -121,7 +121,7 @@ namespace Wizard1
             this.wizardPage11 = new ActiproSoftware.Wizard.WizardPage();
             this.checkBoxHideOldDomainAdmin = new System.Windows.Forms.CheckBox();
             this.labelSIDHistoryInfo = new System.Windows.Forms.Label();
-            this.textBoxOldDoaminPwd = new System.Windows.Forms.TextBox();
+            this.textBoxOldDomainPwd = new System.Windows.Forms.TextBox();
             this.labelOldDomainPwd = new System.Windows.Forms.Label();
             this.textBoxOldDomainAdmin = new System.Windows.Forms.TextBox();
             this.labelOldDomainAdmin = new System.Windows.Forms.Label();
@@ -902,7 +902,7 @@ namespace Wizard1
             this.wizardCompletePage.CancelButtonEnabled = ActiproSoftware.Wizard.WizardButtonEnabledDefault.True;
             this.wizardCompletePage.CancelButtonVisible = false;
             this.wizardCompletePage.Controls.Add(this.linkOpenCommandPrompt);
-            this.wizardCompletePage.Controls.Add(this.lableOpenScript);
+            this.wizardCompletePage.Controls.Add(this.labelOpenScript);
             this.wizardCompletePage.Controls.Add(this.labelCopyright);
             this.wizardCompletePage.Controls.Add(this.label16);
             this.wizardCompletePage.Controls.Add(this.buttonCreateExe);
@@ -932,17 +932,17 @@ namespace Wizard1
             this.linkOpenCommandPrompt.Text = "Open Command Line";
             this.linkOpenCommandPrompt.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkOpenCommandPrompt_LinkClicked);
             // 
-            // lableOpenScript
+            // labelOpenScript
             // 
-            this.lableOpenScript.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lableOpenScript.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lableOpenScript.ForeColor = System.Drawing.Color.Blue;
-            this.lableOpenScript.Location = new System.Drawing.Point(176, 136);
-            this.lableOpenScript.Name = "lableOpenScript";
-            this.lableOpenScript.Size = new System.Drawing.Size(136, 16);
-            this.lableOpenScript.TabIndex = 6;
-            this.lableOpenScript.Text = "Open Deployment folder";
-            this.lableOpenScript.Click += new System.EventHandler(this.lableOpenScript_Click);
+            this.labelOpenScript.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.labelOpenScript.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelOpenScript.ForeColor = System.Drawing.Color.Blue;
+            this.labelOpenScript.Location = new System.Drawing.Point(176, 136);
+            this.labelOpenScript.Name = "labelOpenScript";
+            this.labelOpenScript.Size = new System.Drawing.Size(136, 16);
+            this.labelOpenScript.TabIndex = 6;
+            this.labelOpenScript.Text = "Open Deployment folder";
+            this.labelOpenScript.Click += new System.EventHandler(this.labelOpenScript_Click);
             // 
             // labelCopyright
             // 
@@ -1333,7 +1333,7 @@ namespace Wizard1
             | System.Windows.Forms.AnchorStyles.Right)));
             this.wizardPage11.Controls.Add(this.checkBoxHideOldDomainAdmin);
             this.wizardPage11.Controls.Add(this.labelSIDHistoryInfo);
-            this.wizardPage11.Controls.Add(this.textBoxOldDoaminPwd);
+            this.wizardPage11.Controls.Add(this.textBoxOldDomainPwd);
             this.wizardPage11.Controls.Add(this.labelOldDomainPwd);
             this.wizardPage11.Controls.Add(this.textBoxOldDomainAdmin);
             this.wizardPage11.Controls.Add(this.labelOldDomainAdmin);
@@ -1370,15 +1370,15 @@ namespace Wizard1
             this.labelSIDHistoryInfo.TabIndex = 5;
             this.labelSIDHistoryInfo.Text = resources.GetString("labelSIDHistoryInfo.Text");
             // 
-            // textBoxOldDoaminPwd
+            // textBoxOldDomainPwd
             // 
-            this.textBoxOldDoaminPwd.Enabled = false;
-            this.textBoxOldDoaminPwd.Location = new System.Drawing.Point(31, 205);
-            this.textBoxOldDoaminPwd.Name = "textBoxOldDoaminPwd";
-            this.textBoxOldDoaminPwd.Size = new System.Drawing.Size(151, 20);
-            this.textBoxOldDoaminPwd.TabIndex = 4;
-            this.textBoxOldDoaminPwd.UseSystemPasswordChar = true;
-            this.textBoxOldDoaminPwd.Enter += new System.EventHandler(this.textBoxOldDoaminPwd_Enter);
+            this.textBoxOldDomainPwd.Enabled = false;
+            this.textBoxOldDomainPwd.Location = new System.Drawing.Point(31, 205);
+            this.textBoxOldDomainPwd.Name = "textBoxOldDomainPwd";
+            this.textBoxOldDomainPwd.Size = new System.Drawing.Size(151, 20);
+            this.textBoxOldDomainPwd.TabIndex = 4;
+            this.textBoxOldDomainPwd.UseSystemPasswordChar = true;
+            this.textBoxOldDomainPwd.Enter += new System.EventHandler(this.textBoxOldDomainPwd_Enter);
             // 
             // labelOldDomainPwd
             // 

@@ -921,7 +921,7 @@ namespace Wizard1
 				UseScript.Checked = false;
 				UseScript.Visible = false;
 				linkOpenCommandPrompt.Visible = false;
-				sEditonPath = "User Profile Wizard Professional";
+				sEditionPath = "User Profile Wizard Professional";
 
 				Wizard.Pages.Remove(wizardPage7);
 				Wizard.Pages.Remove(wizardPage6);
@@ -979,7 +979,7 @@ namespace Wizard1
 			}
 		}
 
-		private void lableOpenScript_Click(object sender, System.EventArgs e)
+		private void labelOpenScript_Click(object sender, System.EventArgs e)
 		{
 			string path = ".";
 
@@ -1227,9 +1227,9 @@ namespace Wizard1
 					{
 						textBoxOldDomainAdmin.Text = m_ConfigData.OldDomainAdmin;
 						if (m_ConfigData.OldDomainPwd.Length < 8)
-							textBoxOldDoaminPwd.Text = m_ConfigData.OldDomainPwd;
+							textBoxOldDomainPwd.Text = m_ConfigData.OldDomainPwd;
 						else
-							textBoxOldDoaminPwd.Text = m_ConfigData.OldDomainPwd.Substring(0, 8);
+							textBoxOldDomainPwd.Text = m_ConfigData.OldDomainPwd.Substring(0, 8);
 						checkBoxHideOldDomainAdmin.Enabled = false;
 						usingConfigDataOldDomainPassword = true;
 					}
@@ -1267,7 +1267,7 @@ namespace Wizard1
 			// Issue 108 - retain the existing licence string in the config file during build and edit
 			m_OutputConfigData.Licensing = "";
 
-			string configPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\RendaTor\\" + sEditonPath + "\\Deployment Files\\Profwiz.config";
+			string configPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\RendaTor\\" + sEditionPath + "\\Deployment Files\\Profwiz.config";
 
 			if (File.Exists(configPath))
 			{

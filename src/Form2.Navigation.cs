@@ -119,7 +119,7 @@ namespace Wizard1
                             // Picking the Deployment Files root itself means no project folder was
                             // chosen. The user is sent to the new-project path instead.
                             String pwd = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                                        @"\RendaTor\" + sEditonPath + @"\Deployment Files";
+                                        @"\RendaTor\" + sEditionPath + @"\Deployment Files";
                             String dir = Path.GetDirectoryName(ConfigPath.Text);
 
                             if (String.Compare(Path.GetFullPath(pwd), dir, true) == 0)
@@ -192,7 +192,7 @@ namespace Wizard1
                             }
 
                             String proj_dir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                                         @"\RendaTor\" + sEditonPath + @"\Deployment Files\" + newProjectName.Text;
+                                         @"\RendaTor\" + sEditionPath + @"\Deployment Files\" + newProjectName.Text;
                             // The existing folder is not deleted here. Answering Yes only allows
                             // the project to proceed, and the config path below points into the
                             // existing folder.
@@ -219,7 +219,7 @@ namespace Wizard1
 
                             // Use the standard migration script when it is present
                             String sStandardMigrateScriptPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                                         @"\RendaTor\" + sEditonPath + @"\Deployment Files\Scripts\Migrate-All.ps1";
+                                         @"\RendaTor\" + sEditionPath + @"\Deployment Files\Scripts\Migrate-All.ps1";
 
                             // Used only when present. Without the file, the script box keeps
                             // whatever it held.
@@ -417,14 +417,14 @@ namespace Wizard1
                         // then does not write the configuration, so this page stays open.
                         if (checkBoxsIDHistory.Checked)
                         {
-                            if ((textBoxOldDomainAdmin.Text != "") && (textBoxOldDoaminPwd.Text == ""))
+                            if ((textBoxOldDomainAdmin.Text != "") && (textBoxOldDomainPwd.Text == ""))
                             {
                                 MessageBox.Show("You must enter a password.", sAppTitle,
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Warning);
                                 e.Cancel = true;
                             }
-                            else if ((textBoxOldDomainAdmin.Text == "") && (textBoxOldDoaminPwd.Text != ""))
+                            else if ((textBoxOldDomainAdmin.Text == "") && (textBoxOldDomainPwd.Text != ""))
                             {
                                 MessageBox.Show("You must enter an account name.", sAppTitle,
                                                 MessageBoxButtons.OK,
@@ -705,7 +705,7 @@ namespace Wizard1
                         if (!bConfigWritten)
                         {
                             label5.Text = "";
-                            lableOpenScript.Visible = false;
+                            labelOpenScript.Visible = false;
                             label16.Visible = false;
                             buttonCreateExe.Visible = false;
                         }
@@ -715,7 +715,7 @@ namespace Wizard1
                             Registry.SetValue(@"HKEY_CURRENT_USER\Software\RendaTor\DK", "LastConfig", m_sConfigFile);
 
                             label4.Text = "Congratulations!";
-                            lableOpenScript.Visible = true;
+                            labelOpenScript.Visible = true;
                             label16.Visible = true;
 
                             if (UseScript.Checked)
@@ -863,7 +863,7 @@ namespace Wizard1
             if (radioButtonNewConfigFile.Checked)
             {
                 String pwd = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                        @"\RendaTor\" + sEditonPath + @"\Deployment Files\";
+                        @"\RendaTor\" + sEditionPath + @"\Deployment Files\";
                 openFileDialog1.InitialDirectory = pwd;
             }
 
@@ -902,7 +902,7 @@ namespace Wizard1
             if (radioButtonNewConfigFile.Checked)
             {
                 String pwd = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                        @"\RendaTor\" + sEditonPath + @"\Deployment Files\";
+                        @"\RendaTor\" + sEditionPath + @"\Deployment Files\";
                 openFileDialog1.InitialDirectory = pwd;
             }
             openFileDialog1.FileName = "";
@@ -957,7 +957,7 @@ namespace Wizard1
             if (Script.Text == "")
             {
                 sPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                        @"\RendaTor\" + sEditonPath + @"\Deployment Files";
+                        @"\RendaTor\" + sEditionPath + @"\Deployment Files";
             }
             else
             {

@@ -221,7 +221,7 @@ namespace Wizard1
                     if (bRes == false)
                     {
                         label5.Text = "";
-                        lableOpenScript.Visible = false;
+                        labelOpenScript.Visible = false;
                         label16.Visible = false;
                         buttonCreateExe.Visible = false;
                     }
@@ -234,7 +234,7 @@ namespace Wizard1
 
                         label4.Text = "Congratulations!";
 
-                        lableOpenScript.Visible = true;
+                        labelOpenScript.Visible = true;
                         label16.Visible = true;
 
                         if (UseScript.Checked)
@@ -296,7 +296,7 @@ namespace Wizard1
             labelOldDomainAdmin.Enabled = bChecked;
             textBoxOldDomainAdmin.Enabled = bChecked;
             labelOldDomainPwd.Enabled = bChecked;
-            textBoxOldDoaminPwd.Enabled = bChecked;
+            textBoxOldDomainPwd.Enabled = bChecked;
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace Wizard1
 
         private void checkBoxHideOldDomainAdmin_CheckedChanged(object sender, EventArgs e)
         {
-            textBoxOldDoaminPwd.UseSystemPasswordChar = !textBoxOldDoaminPwd.UseSystemPasswordChar;
+            textBoxOldDomainPwd.UseSystemPasswordChar = !textBoxOldDomainPwd.UseSystemPasswordChar;
         }
 
         private void DomainPassword_Enter(object sender, EventArgs e)
@@ -368,11 +368,11 @@ namespace Wizard1
             }
         }
 
-        private void textBoxOldDoaminPwd_Enter(object sender, EventArgs e)
+        private void textBoxOldDomainPwd_Enter(object sender, EventArgs e)
         {
             if (!checkBoxHideOldDomainAdmin.Enabled)
             {
-                textBoxOldDoaminPwd.Text = "";
+                textBoxOldDomainPwd.Text = "";
                 checkBoxHideOldDomainAdmin.Enabled = true;
                 usingConfigDataOldDomainPassword = false;
             }
@@ -489,7 +489,7 @@ namespace Wizard1
             // its last directory.
             if (radioButtonNewConfigFile.Checked)
             {
-                string sDefaultPath = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\RendaTor\\" + sEditonPath + "\\Deployment Files\\";
+                string sDefaultPath = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\RendaTor\\" + sEditionPath + "\\Deployment Files\\";
                 openFileDialog1.InitialDirectory = sDefaultPath;
             }
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -597,7 +597,7 @@ namespace Wizard1
             openFileDialog1.FileName = "";
             if (radioButtonNewConfigFile.Checked)
             {
-                string sDefaultPath = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\RendaTor\\" + sEditonPath + "\\Deployment Files\\";
+                string sDefaultPath = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\RendaTor\\" + sEditionPath + "\\Deployment Files\\";
                 openFileDialog1.InitialDirectory = sDefaultPath;
             }
             if (openFileDialog1.ShowDialog() == DialogResult.OK)

@@ -17,7 +17,7 @@ namespace Wizard1
 
             string configFile = "";
 
-            deploymentPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\RendaTor\\" + sEditonPath + "\\Deployment Files";
+            deploymentPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\RendaTor\\" + sEditionPath + "\\Deployment Files";
 
             if (radioButtonNewConfigFile.Checked)
             {
@@ -284,7 +284,7 @@ namespace Wizard1
             string path;
 
             path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-                "\\RendaTor\\" + sEditonPath + "\\Deployment Files\\";
+                "\\RendaTor\\" + sEditionPath + "\\Deployment Files\\";
 
             openFileDialog1.InitialDirectory = path;
             openFileDialog1.Filter = "config files (*.config)|*.config";
@@ -381,10 +381,10 @@ namespace Wizard1
 
                 if ((radioButtonEditConfigFile.Checked) && (m_ConfigData.OldDomainPwd != ""))
                 {
-                    if (textBoxOldDoaminPwd.Text.CompareTo( m_ConfigData.OldDomainPwd.Substring(0, 8) ) != 0)
+                    if (textBoxOldDomainPwd.Text.CompareTo( m_ConfigData.OldDomainPwd.Substring(0, 8) ) != 0)
                     {
                         IntPtr out_pass = IntPtr.Zero;
-                        EncryptPassword(textBoxOldDoaminPwd.Text, m_OutputConfigData.Key, out out_pass);
+                        EncryptPassword(textBoxOldDomainPwd.Text, m_OutputConfigData.Key, out out_pass);
                         m_OutputConfigData.OldDomainPwd = UnMarshalPtrString(out_pass);
                     }
                     else
@@ -392,10 +392,10 @@ namespace Wizard1
                         m_OutputConfigData.OldDomainPwd = m_ConfigData.OldDomainPwd;
                     }
                 }
-                else if (textBoxOldDoaminPwd.Text != "")
+                else if (textBoxOldDomainPwd.Text != "")
                 {
                     IntPtr out_pass = IntPtr.Zero;
-                    EncryptPassword(textBoxOldDoaminPwd.Text, m_OutputConfigData.Key, out out_pass);
+                    EncryptPassword(textBoxOldDomainPwd.Text, m_OutputConfigData.Key, out out_pass);
                     m_OutputConfigData.OldDomainPwd = UnMarshalPtrString(out_pass);
                 }
             }

@@ -81,7 +81,7 @@ namespace Wizard1
         private Label label21;
         private Label label23;
         private IContainer components = null;
-        private Label lableOpenScript;
+        private Label labelOpenScript;
         private WizardPage wizardPage9;
         private RadioButton radioButtonNewConfigFile;
         private RadioButton radioButtonEditConfigFile;
@@ -115,7 +115,7 @@ namespace Wizard1
         private Label labelOldDomainPwd;
         private TextBox textBoxOldDomainAdmin;
         private Label labelOldDomainAdmin;
-        private TextBox textBoxOldDoaminPwd;
+        private TextBox textBoxOldDomainPwd;
         private Label labelSIDHistoryInfo;
         /// <summary>
         /// Continues the flag series after DeployIncludeUserLookup (4); a new flag must take the
@@ -152,7 +152,7 @@ namespace Wizard1
         private string projectScriptPath = "";
         private string originalScript = "";
         private string sInstallPath = "";
-        private string sEditonPath = "User Profile Wizard Corporate";
+        private string sEditionPath = "User Profile Wizard Corporate";
         /// <summary>
         /// Script file extensions the form recognises; comparisons against these include the
         /// leading dot.

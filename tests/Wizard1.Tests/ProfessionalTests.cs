@@ -26,7 +26,7 @@ namespace Wizard1.Tests
                     wizard.Answer(DialogResult.Yes);             // SID history warning
                     wizard.Check("checkBoxsIDHistory");
                     wizard.Set("textBoxOldDomainAdmin", "");
-                    wizard.Set("textBoxOldDoaminPwd", "0ldPass!");
+                    wizard.Set("textBoxOldDomainPwd", "0ldPass!");
                     wizard.Messages.Clear();
                     wizard.Next();                               // password, no account: nothing is written
                     string refused = string.Join(" | ", wizard.Messages);

@@ -104,7 +104,7 @@ namespace Wizard1.Tests
                 Assert.Contains("OpenCommandLine: " + folder, opened);
                 Assert.Empty(wizard.Messages);
 
-                opened = NativeStdout(() => Raise(wizard.Get<Label>("lableOpenScript"), "OnClick", System.EventArgs.Empty));
+                opened = NativeStdout(() => Raise(wizard.Get<Label>("labelOpenScript"), "OnClick", System.EventArgs.Empty));
                 Assert.Contains("OpenLink: " + folder, opened);
 
                 Directory.Delete(folder, true);
