@@ -868,18 +868,18 @@ namespace Wizard1
 				string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
 				foreach (string fi in files)
 				{
-					bool b = false;
-					string ext = fi.ToLower();
+					bool bSupported = false;
+					string sLowerName = fi.ToLower();
 					foreach (string sExt in sSupportedExts)
 					{
-						if (ext.EndsWith(sExt))
+						if (sLowerName.EndsWith(sExt))
 						{
-							b = true;
+							bSupported = true;
 							break;
 						}
 					}
 
-					if (b == false)
+					if (bSupported == false)
 					{
 						bAccept = false;
 						break;
