@@ -139,8 +139,8 @@ namespace Wizard1
 				{
 					// A nonzero exit code of the packer is read as a Win32 error number, so its
 					// system message text is shown to the user.
-					string s = new System.ComponentModel.Win32Exception(p.ExitCode).Message;
-					MessageBox.Show("An error occured creating the deployment file.\r\n\r\n" + s + ".", sAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					string errorMessage = new System.ComponentModel.Win32Exception(p.ExitCode).Message;
+					MessageBox.Show("An error occured creating the deployment file.\r\n\r\n" + errorMessage + ".", sAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 
 				// copy the res file to the same directory as the script file

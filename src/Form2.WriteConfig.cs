@@ -39,9 +39,9 @@ namespace Wizard1
                 projectName = System.IO.Directory.GetParent(configFile).Name;
                 projectPath = deploymentPath + "\\" + projectName;
 
-                string projectNameReset = projectName.Replace(" ", string.Empty);
+                string projectNameNoSpaces = projectName.Replace(" ", string.Empty);
 
-                projectScriptPath = projectPath + "\\Migrate-" + projectNameReset + ".ps1";
+                projectScriptPath = projectPath + "\\Migrate-" + projectNameNoSpaces + ".ps1";
             }
 
             if (uEmbed != 0)
